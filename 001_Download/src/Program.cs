@@ -14,8 +14,8 @@ namespace Download
             {
                 // Fewer than three arguments throws IndexOutOfRangeException, which the catch
                 // reports and then waits for a key press.
-                string Url = args[0];
-                string DownLoadDir = args[1];
+                string DownLoadDir = args[0];
+                string Url = args[1];
                 string FileName = args[2];
                 Console.Title = "正在下载中:" + FileName;
                 Console.WriteLine(DownLoadDir);

@@ -379,7 +379,7 @@ namespace MusicDownloaderLite
         /// Every character not allowed in a file name becomes '_', so "AC/DC" gives "AC_DC". Null
         /// passes through unchanged.
         /// </summary>
-        private static string FileNamePart(string value)
+        internal static string FileNamePart(string value)
         {
             if (value == null) return null;
             foreach (char c in Path.GetInvalidFileNameChars())
