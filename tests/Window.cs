@@ -1,0 +1,125 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DMSkin.Controls;
+using MusicDownloaderLite;
+using Xunit;
+
+/// <summary>
+/// FrmLite as a user has it: started in its output folder, its controls found by name, mouse and
+/// keys raised on them, and the message loop running while a test waits for what the user would see.
+/// </summary>
+sealed class Window : IDisposable
+{
+    public readonly FrmLite Form;
+
+    public Window()
+    {
+        Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+        Form = new FrmLite();
+        Form.Show();
+    }
+
+    public T Get<T>(string name) where T : Control => (T) Form.Controls.Find(name, true).Single();
+
+    public Control this[string name] => Get<Control>(name);
+
+    public string Status => this["status"].Text;
+
+    public static void Raise(Control control, string method, EventArgs e)
+    {
+        control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
+    }
+
+    public void Until(Func<bool> done, int ms = 20000)
+    {
+        Stopwatch clock = Stopwatch.StartNew();
+        while (!done() && clock.ElapsedMilliseconds < ms)
+        {
+            Application.DoEvents();
+            Thread.Sleep(20);
+        }
+
+        Application.DoEvents();
+    }
+
+    /// <summary>
+    /// Runs what the user does, then waits until the status line says the expected text and the
+    /// busy sign is gone.
+    /// </summary>
+    public void Do(Action action, string status)
+    {
+        this["status"].Text = "";
+        action();
+        Until(() => Status == status && !this["picLoading"].Visible);
+        Assert.Equal(status, Status);
+    }
+
+    public void Search(string word)
+    {
+        this["txtWord"].Text = word;
+        Do(Get<Button>("btnSearch").PerformClick, "搜索完毕");
+    }
+
+    public string[] Rows(string list, int group) => Get<MyListBox>(list).Items[group].SubItems.Cast<object>().Select(s => s.ToString()).ToArray();
+
+    /// <summary>
+    /// A left press on the song's row: rows are 30 px high, each group followed by its songs.
+    /// </summary>
+    public MyListBox Press(string list, string song)
+    {
+        MyListBox box = Get<MyListBox>(list);
+        int row = 0;
+        foreach (MyListBoxItem group in box.Items)
+        {
+            row++;
+            foreach (object item in group.SubItems)
+            {
+                if (item.ToString() == song)
+                {
+                    Raise(box, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 100, row * 30 + 15, 0));
+                    return box;
+                }
+
+                row++;
+            }
+        }
+
+        throw new ArgumentException(song);
+    }
+
+    public void DoubleClick(string list, string status)
+    {
+        Do(() => Raise(Get<MyListBox>(list), "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 100, 15, 0)), status);
+    }
+
+    public void Play(string list, string song, string status)
+    {
+        Press(list, song);
+        DoubleClick(list, status);
+    }
+
+    public void Menu(string text, string status)
+    {
+        Do(Get<MyListBox>("lstSong").ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == text).PerformClick, status);
+    }
+
+    public static string Folder()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        return dir;
+    }
+
+    public void Dispose()
+    {
+        if (!Form.IsDisposed)
+        {
+            Form.Close();
+        }
+    }
+}
