@@ -48,16 +48,18 @@ sealed class Window : IDisposable
     }
 
     /// <summary>
-    /// Runs what the user does, then waits until the status line says the expected text and the
-    /// busy sign is gone.
+    /// Runs what the user does, then waits until the status line says the expected text, the busy
+    /// sign is gone and the worker has ended (the next search or download would abort it).
     /// </summary>
     public void Do(Action action, string status)
     {
         this["status"].Text = "";
         action();
-        Until(() => Status == status && !this["picLoading"].Visible);
+        Until(() => Status == status && !this["picLoading"].Visible && !new[] { "search", "down" }.Any(Working));
         Assert.Equal(status, Status);
     }
+
+    private bool Working(string thread) => ((Thread) typeof(FrmLite).GetField(thread, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Form))?.IsAlive == true;
 
     public void Search(string word)
     {
