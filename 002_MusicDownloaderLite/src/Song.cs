@@ -67,17 +67,18 @@ namespace MusicDownloaderLite
         }
 
         /// <summary>
-        /// The JSON between the callback's brackets of a JSONP answer.
+        /// Asks api.php and gives the JSON between the callback's brackets of its JSONP answer.
         /// </summary>
-        internal static IDictionary<string, object> Answer(string html)
+        internal static IDictionary<string, object> Answer(string api, string query)
         {
+            string html = ToolBox.Tools.Get($"{api}?callback=jQuery11130182920795747622_1585018563804&{query}");
             int start = html.IndexOf('(') + 1;
             return Json.Deserialize<Dictionary<string, object>>(html.Substring(start, html.LastIndexOf(')') - start));
         }
 
         private IDictionary<string, object> Call(string types, string id)
         {
-            return Answer(ToolBox.Tools.Get($"{api}?callback=jQuery11130182920795747622_1585018563804&types={types}&source={source}&id={id}"));
+            return Answer(api, $"types={types}&source={source}&id={id}");
         }
 
         public void GetData()///解析歌曲信息

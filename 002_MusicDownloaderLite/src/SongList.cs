@@ -10,7 +10,7 @@ namespace MusicDownloaderLite
     {
         public static SongList FromNetease(string id)///解析网易云歌单
         {
-            IDictionary<string, object> list = Song.Answer(ToolBox.Tools.Get($"{Song.Tingge}?callback=jQuery11130182920795747622_1585018563804&types=playlist&source=netease&id={id}"));
+            IDictionary<string, object> list = Song.Answer(Song.Tingge, $"types=playlist&source=netease&id={id}");
             SongList songs = new SongList { Text = (string) list["name"] };
             foreach (IDictionary<string, object> track in (IEnumerable) list["tracks"])
             {
