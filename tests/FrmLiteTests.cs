@@ -55,15 +55,15 @@ public class FrmLiteTests
         using (Window w = new Window())
         {
             w.Search("星光");
-            Assert.Equal(new[] { "周原 - 星光旅人", Song, "陈默/苏青 - 星光之下" }, w.Rows("lstSong", 0));
-            Assert.Equal(new[] { "周原 - 星光旅人", Song, "陈默/苏青 - 星光之下", "周原 - 星光旅人续章" }, w.Rows("lstSong", 1));
-            Assert.Equal(3, w.Rows("lstSong", 2).Length);
-            Assert.Equal(2, w.Rows("lstSong", 3).Length);
-            Assert.Equal(3, w.Rows("lstSong", 4).Length);
+            Assert.Equal(new[] { "周原 - 星光旅人", Song, "陈默/苏青 - 星光之下", "周原 - 星光旅人续章" }, w.Rows("lstSong", 0));
+            Assert.Equal(w.Rows("lstSong", 0), w.Rows("lstSong", 1));
+            Assert.Equal(4, w.Rows("lstSong", 2).Length);
+            Assert.Equal(3, w.Rows("lstSong", 3).Length);
+            Assert.Equal(4, w.Rows("lstSong", 4).Length);
 
             w["txtWord"].Text = "  ";
             w.Do(() => Window.Raise(w["txtWord"], "OnKeyDown", new KeyEventArgs(Keys.Return)), "请输入关键字");
-            Assert.Equal(3, w.Rows("lstSong", 0).Length);
+            Assert.Equal(4, w.Rows("lstSong", 0).Length);
         }
     }
 
@@ -85,7 +85,7 @@ public class FrmLiteTests
         {
             w.Search("星光");
             w.Menu("加载更多", "搜索完毕");
-            Assert.Equal(new[] { "周原 - 星光旅人", Song, "陈默/苏青 - 星光之下" }, w.Rows("lstSong", 0));
+            Assert.Equal(new[] { "周原 - 星光旅人", Song, "陈默/苏青 - 星光之下", "周原 - 星光旅人续章" }, w.Rows("lstSong", 0));
             Assert.Equal(8, w.Rows("lstSong", 1).Length);
         }
     }
@@ -107,6 +107,12 @@ public class FrmLiteTests
             w.Until(() => w.Get<MyListBox>("lstGedan").Items.Count == 5 && w.Rows("lstGedan", 4).Length == 3);
             w.Play("lstGedan", "许安 - 夏夜", "许安 - 夏夜");
             Assert.Equal(Image.FromFile("res\\logo.jpg").Size, w.Get<PictureBox>("picSong").Image.Size);
+
+            w.Busy();
+            w.Press("lstSong", Song);
+            Window.Answering(DialogResult.Cancel, () => w.DoubleClick("lstSong"));
+            w.Until(() => w.Status == Song, 2000);
+            Assert.Equal("正在获取音乐地址", w.Status);
         }
     }
 
@@ -134,6 +140,12 @@ public class FrmLiteTests
             Assert.Equal(90 * 4000, new FileInfo($@"{dir}\{Song}.mp3").Length);
             Assert.Equal(new Size(8, 8), Image.FromFile($@"{dir}\{Song}.jpg").Size);
             Assert.StartsWith("[00:00.00]星光小路 - 林晓", File.ReadAllText($@"{dir}\{Song}.lrc"));
+
+            File.Delete($@"{dir}\{Song}.mp3");
+            w.Busy();
+            w.Press("lstSong", Song);
+            Window.Answering(DialogResult.OK, () => w.Menu("下载", "下载完成:" + Song + ".mp3"));
+            Assert.Equal(90 * 4000, new FileInfo($@"{dir}\{Song}.mp3").Length);
         }
     }
 

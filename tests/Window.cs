@@ -2,6 +2,8 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -16,6 +18,8 @@ using Xunit;
 sealed class Window : IDisposable
 {
     public readonly FrmLite Form;
+
+    private TcpListener silent;
 
     public Window()
     {
@@ -96,7 +100,48 @@ sealed class Window : IDisposable
 
     public void DoubleClick(string list, string status)
     {
-        Do(() => Raise(Get<MyListBox>(list), "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 100, 15, 0)), status);
+        Do(() => DoubleClick(list), status);
+    }
+
+    public void DoubleClick(string list)
+    {
+        Raise(Get<MyListBox>(list), "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 100, 15, 0));
+    }
+
+    /// <summary>
+    /// Plays a song while requests go to a proxy that never answers, so its worker stays busy like
+    /// a download still running until the window is closed; later requests go through as before.
+    /// </summary>
+    public void Busy()
+    {
+        IWebProxy proxy = WebRequest.DefaultWebProxy;
+        silent = new TcpListener(IPAddress.Loopback, 0);
+        silent.Start();
+        WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", ((IPEndPoint) silent.LocalEndpoint).Port);
+        Press("lstSong", "周原 - 星光旅人");
+        DoubleClick("lstSong");
+        Until(silent.Pending);
+        WebRequest.DefaultWebProxy = proxy;
+    }
+
+    /// <summary>
+    /// Runs what the user does while each question it asks (caption 提示) gets the given answer.
+    /// </summary>
+    public static void Answering(DialogResult answer, Action action)
+    {
+        using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
+        {
+            timer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "提示");
+                if (box != null)
+                {
+                    box.DialogResult = answer;
+                }
+            };
+            timer.Start();
+            action();
+        }
     }
 
     public void Play(string list, string song, string status)
@@ -119,6 +164,12 @@ sealed class Window : IDisposable
 
     public void Dispose()
     {
+        if (silent != null)
+        {
+            silent.Stop();
+            Until(() => !Working("down"));
+        }
+
         if (!Form.IsDisposed)
         {
             Form.Close();

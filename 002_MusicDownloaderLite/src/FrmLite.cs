@@ -161,7 +161,7 @@ namespace MusicDownloaderLite
                 lrcView.SelectedColor = Color.FromArgb(70, Color.Black);
                 // The background is set last, so a missing file only skips the image and shows the
                 // error in the status label.
-                BackgroundImage = Image.FromFile("res\\Background.png");
+                BackgroundImage = Image.FromStream(new MemoryStream(File.ReadAllBytes("res\\Background.png")));
             }
             catch (Exception e)
             {
@@ -211,6 +211,10 @@ namespace MusicDownloaderLite
                 {
                     down.Abort();
                     down.Join(1000);
+                }
+                else
+                {
+                    return;
                 }
             }
 
@@ -268,7 +272,7 @@ namespace MusicDownloaderLite
 
 
             SearchArgs args = (SearchArgs) sender;
-            string word = args.Word;
+            string word = Uri.EscapeDataString(args.Word);
             int page = args.Page;
             bool cls = args.Cls;
             var pageCount = 30;///计算返回的条数
@@ -306,7 +310,7 @@ namespace MusicDownloaderLite
                 // Items[0]..Items[4] must stay in the same order as the five group items added in
                 // InitializeComponent, or results land under the wrong heading. An exception from
                 // any request ends the whole search, and groups already filled keep their results.
-                string[] ss = ToolBox.Tools.GetMiddleTextMultiple(html, "{\"", "},");
+                string[] ss = ToolBox.Tools.GetMiddleTextMultiple(html, "{\"", "}");
                 foreach (string json in ss)
                 {
                     lstSong.Items[0].SubItems.Add(new Netease(json));///通过Json格式来获取
@@ -328,7 +332,7 @@ namespace MusicDownloaderLite
                     $@"http://www.91tingge.com/yinyue/api.php?callback=jQuery11130182920795747622_1585018563804&types=search&count={
                             pageCount
                         }&source=kugou&pages={page}&name={word}");
-                ss = ToolBox.Tools.GetMiddleTextMultiple(html, "{\"", "},");
+                ss = ToolBox.Tools.GetMiddleTextMultiple(html, "{\"", "}");
                 foreach (string json in ss)
                 {
                     lstSong.Items[2].SubItems.Add(new Kugou(json));
@@ -338,7 +342,7 @@ namespace MusicDownloaderLite
                     $@"http://www.91tingge.com/yinyue/api.php?callback=jQuery11130182920795747622_1585018563804&types=search&count={
                             pageCount
                         }&source=tencent&pages={page}&name={word}");
-                ss = ToolBox.Tools.GetMiddleTextMultiple(html, "{\"", "},");
+                ss = ToolBox.Tools.GetMiddleTextMultiple(html, "{\"", "}");
                 foreach (string json in ss)
                 {
                     lstSong.Items[3].SubItems.Add(new QQ(json));
@@ -348,7 +352,7 @@ namespace MusicDownloaderLite
                     $@"https://music.postgraduate.top/api.php?callback=jQuery11130182920795747622_1585018563804&types=search&count={
                             pageCount
                         }&source=xiami&pages={page}&name={word}");
-                ss = ToolBox.Tools.GetMiddleTextMultiple(html, "{\"", "},");
+                ss = ToolBox.Tools.GetMiddleTextMultiple(html, "{\"", "}");
                 foreach (string json in ss)
                 {
                     lstSong.Items[4].SubItems.Add(new Xiami(json));
@@ -676,8 +680,8 @@ namespace MusicDownloaderLite
             status.Text = "正在查询网易音乐";
             string html =
                 ToolBox.Tools.Get(
-                    $@"http://www.91tingge.com/yinyue/api.php?callback=jQuery11130182920795747622_1585018563804&types=search&count=30&source=netease&pages=1&name={s.Name}");
-            string[] jsons = ToolBox.Tools.GetMiddleTextMultiple(html, "{\"", "},");
+                    $@"http://www.91tingge.com/yinyue/api.php?callback=jQuery11130182920795747622_1585018563804&types=search&count=30&source=netease&pages=1&name={Uri.EscapeDataString(s.Name)}");
+            string[] jsons = ToolBox.Tools.GetMiddleTextMultiple(html, "{\"", "}");
             foreach (string json in jsons)
             {
                 ss.Add(new Netease(json));
@@ -688,7 +692,7 @@ namespace MusicDownloaderLite
                 if (song.Equals(s))
                 {
                     song.GetData();
-                    if (song.Url != "") return song;
+                    if (!string.IsNullOrEmpty(song.Url)) return song;
                 }
             }
 
@@ -696,8 +700,8 @@ namespace MusicDownloaderLite
             status.Text = "正在查询虾米音乐";
                 html =
                     ToolBox.Tools.Get(
-                        $@"https://music.postgraduate.top/api.php?callback=jQuery11130182920795747622_1585018563804&types=search&count=30&source=xiami&pages=1&name={s.Name}");
-                jsons = ToolBox.Tools.GetMiddleTextMultiple(html, "{\"", "},");
+                        $@"https://music.postgraduate.top/api.php?callback=jQuery11130182920795747622_1585018563804&types=search&count=30&source=xiami&pages=1&name={Uri.EscapeDataString(s.Name)}");
+                jsons = ToolBox.Tools.GetMiddleTextMultiple(html, "{\"", "}");
                 foreach (string json in jsons)
                 {
                     ss.Add(new Xiami(json));
@@ -708,7 +712,7 @@ namespace MusicDownloaderLite
                 if (song.Equals(s))
                 {
                     song.GetData();
-                    if (song.Url != "") return song;
+                    if (!string.IsNullOrEmpty(song.Url)) return song;
                 }
             }
 
@@ -716,8 +720,8 @@ namespace MusicDownloaderLite
             status.Text = "正在查询百度音乐";
             html =
                 ToolBox.Tools.Get(
-                    $@"https://music.postgraduate.top/api.php?callback=jQuery11130182920795747622_1585018563804&types=search&count=30&source=baidu&pages=1&name={s.Name}");
-            jsons = ToolBox.Tools.GetMiddleTextMultiple(html, "{\"", "},");
+                    $@"https://music.postgraduate.top/api.php?callback=jQuery11130182920795747622_1585018563804&types=search&count=30&source=baidu&pages=1&name={Uri.EscapeDataString(s.Name)}");
+            jsons = ToolBox.Tools.GetMiddleTextMultiple(html, "{\"", "}");
             foreach (string json in jsons)
             {
                 ss.Add(new Baidu(json));
@@ -727,7 +731,7 @@ namespace MusicDownloaderLite
                 if (song.Equals(s))
                 {
                     song.GetData();
-                    if (song.Url != "") return song;
+                    if (!string.IsNullOrEmpty(song.Url)) return song;
                 }
             }
 
@@ -735,7 +739,7 @@ namespace MusicDownloaderLite
             status.Text = "正在查询酷我音乐";
             html =
                 ToolBox.Tools.Get(
-                    $@"http://search.kuwo.cn/r.s?SONGNAME={s.Name}&ft=music&rformat=json&encoding=utf8&rn=30&callback=song&vipver=MUSIC_8.0.3.1");
+                    $@"http://search.kuwo.cn/r.s?SONGNAME={Uri.EscapeDataString(s.Name)}&ft=music&rformat=json&encoding=utf8&rn=30&callback=song&vipver=MUSIC_8.0.3.1");
             jsons = ToolBox.Tools.GetMiddleTextMultiple(html, "{'AA", "tpay");
             foreach (string json in jsons)
             {
@@ -747,7 +751,7 @@ namespace MusicDownloaderLite
                 if (song.Equals(s))
                 {
                     song.GetData();
-                    if (song.Url != "") return song;
+                    if (!string.IsNullOrEmpty(song.Url)) return song;
                 }
             }
 
@@ -755,8 +759,8 @@ namespace MusicDownloaderLite
             status.Text = "正在查询QQ音乐";
             html =
                 ToolBox.Tools.Get(
-                    $@"http://www.91tingge.com/yinyue/api.php?callback=jQuery11130182920795747622_1585018563804&types=search&count=30&source=tencent&pages=1&name={s.Name}");
-            jsons = ToolBox.Tools.GetMiddleTextMultiple(html, "{\"", "},");
+                    $@"http://www.91tingge.com/yinyue/api.php?callback=jQuery11130182920795747622_1585018563804&types=search&count=30&source=tencent&pages=1&name={Uri.EscapeDataString(s.Name)}");
+            jsons = ToolBox.Tools.GetMiddleTextMultiple(html, "{\"", "}");
             foreach (string json in jsons)
             {
                 ss.Add(new QQ(json));
@@ -767,7 +771,7 @@ namespace MusicDownloaderLite
                 if (song.Equals(s))
                 {
                     song.GetData();
-                    if (song.Url != "") return song;
+                    if (!string.IsNullOrEmpty(song.Url)) return song;
                 }
             }
 
@@ -776,8 +780,8 @@ namespace MusicDownloaderLite
             status.Text = "正在查询酷狗音乐";
             html =
                 ToolBox.Tools.Get(
-                    $@"http://www.91tingge.com/yinyue/api.php?callback=jQuery11130182920795747622_1585018563804&types=search&count=30&source=kugou&pages=1&name={s.Name}");
-            jsons = ToolBox.Tools.GetMiddleTextMultiple(html, "{\"", "},");
+                    $@"http://www.91tingge.com/yinyue/api.php?callback=jQuery11130182920795747622_1585018563804&types=search&count=30&source=kugou&pages=1&name={Uri.EscapeDataString(s.Name)}");
+            jsons = ToolBox.Tools.GetMiddleTextMultiple(html, "{\"", "}");
             foreach (string json in jsons)
             {
                 ss.Add(new Kugou(json));
@@ -788,7 +792,7 @@ namespace MusicDownloaderLite
                 if (song.Equals(s))
                 {
                     song.GetData();
-                    if (song.Url != "") return song;
+                    if (!string.IsNullOrEmpty(song.Url)) return song;
                 }
             }
 
@@ -798,6 +802,7 @@ namespace MusicDownloaderLite
 
         private void player_PlayStateChange(object sender, _WMPOCXEvents_PlayStateChangeEvent e)///播放器播放状态
         {
+            btnPause.BackgroundImage?.Dispose();
             if (player.playState == WMPLib.WMPPlayState.wmppsPlaying)
                 btnPause.BackgroundImage = Image.FromFile("res\\pause.png");///播放则图标暂停
             else
@@ -951,8 +956,6 @@ namespace MusicDownloaderLite
 
         private void 下载ToolStripMenuItem_Click(object sender, EventArgs e)///右击下载
         {
-            // Must be set before the thread starts so Downlosd downloads instead of playing.
-            isDown = true;
             while (true)
             {
                 try
@@ -971,6 +974,9 @@ namespace MusicDownloaderLite
                         }
                     }
 
+                    // Must be set before the thread starts so Downlosd downloads instead of playing, and
+                    // after PrepareDown, whose aborted thread clears it on its way out.
+                    isDown = true;
                     // Tab 0 holds the search results; on any other tab the playlist list is used.
                     down.Start(tabMenu.SelectedIndex == 0 ? lstSong : lstGedan);
                 }
