@@ -676,11 +676,12 @@ namespace MusicDownloaderLite
         {
             status.Text = "正在重新查询歌曲";
             List<Song> ss = new List<Song>();
+            string name = Uri.EscapeDataString(s.Name);
             
             status.Text = "正在查询网易音乐";
             string html =
                 ToolBox.Tools.Get(
-                    $@"http://www.91tingge.com/yinyue/api.php?callback=jQuery11130182920795747622_1585018563804&types=search&count=30&source=netease&pages=1&name={Uri.EscapeDataString(s.Name)}");
+                    $@"http://www.91tingge.com/yinyue/api.php?callback=jQuery11130182920795747622_1585018563804&types=search&count=30&source=netease&pages=1&name={name}");
             string[] jsons = ToolBox.Tools.GetMiddleTextMultiple(html, "{\"", "}");
             foreach (string json in jsons)
             {
@@ -700,7 +701,7 @@ namespace MusicDownloaderLite
             status.Text = "正在查询虾米音乐";
                 html =
                     ToolBox.Tools.Get(
-                        $@"https://music.postgraduate.top/api.php?callback=jQuery11130182920795747622_1585018563804&types=search&count=30&source=xiami&pages=1&name={Uri.EscapeDataString(s.Name)}");
+                        $@"https://music.postgraduate.top/api.php?callback=jQuery11130182920795747622_1585018563804&types=search&count=30&source=xiami&pages=1&name={name}");
                 jsons = ToolBox.Tools.GetMiddleTextMultiple(html, "{\"", "}");
                 foreach (string json in jsons)
                 {
@@ -720,7 +721,7 @@ namespace MusicDownloaderLite
             status.Text = "正在查询百度音乐";
             html =
                 ToolBox.Tools.Get(
-                    $@"https://music.postgraduate.top/api.php?callback=jQuery11130182920795747622_1585018563804&types=search&count=30&source=baidu&pages=1&name={Uri.EscapeDataString(s.Name)}");
+                    $@"https://music.postgraduate.top/api.php?callback=jQuery11130182920795747622_1585018563804&types=search&count=30&source=baidu&pages=1&name={name}");
             jsons = ToolBox.Tools.GetMiddleTextMultiple(html, "{\"", "}");
             foreach (string json in jsons)
             {
@@ -739,7 +740,7 @@ namespace MusicDownloaderLite
             status.Text = "正在查询酷我音乐";
             html =
                 ToolBox.Tools.Get(
-                    $@"http://search.kuwo.cn/r.s?SONGNAME={Uri.EscapeDataString(s.Name)}&ft=music&rformat=json&encoding=utf8&rn=30&callback=song&vipver=MUSIC_8.0.3.1");
+                    $@"http://search.kuwo.cn/r.s?SONGNAME={name}&ft=music&rformat=json&encoding=utf8&rn=30&callback=song&vipver=MUSIC_8.0.3.1");
             jsons = ToolBox.Tools.GetMiddleTextMultiple(html, "{'AA", "tpay");
             foreach (string json in jsons)
             {
@@ -759,7 +760,7 @@ namespace MusicDownloaderLite
             status.Text = "正在查询QQ音乐";
             html =
                 ToolBox.Tools.Get(
-                    $@"http://www.91tingge.com/yinyue/api.php?callback=jQuery11130182920795747622_1585018563804&types=search&count=30&source=tencent&pages=1&name={Uri.EscapeDataString(s.Name)}");
+                    $@"http://www.91tingge.com/yinyue/api.php?callback=jQuery11130182920795747622_1585018563804&types=search&count=30&source=tencent&pages=1&name={name}");
             jsons = ToolBox.Tools.GetMiddleTextMultiple(html, "{\"", "}");
             foreach (string json in jsons)
             {
@@ -780,7 +781,7 @@ namespace MusicDownloaderLite
             status.Text = "正在查询酷狗音乐";
             html =
                 ToolBox.Tools.Get(
-                    $@"http://www.91tingge.com/yinyue/api.php?callback=jQuery11130182920795747622_1585018563804&types=search&count=30&source=kugou&pages=1&name={Uri.EscapeDataString(s.Name)}");
+                    $@"http://www.91tingge.com/yinyue/api.php?callback=jQuery11130182920795747622_1585018563804&types=search&count=30&source=kugou&pages=1&name={name}");
             jsons = ToolBox.Tools.GetMiddleTextMultiple(html, "{\"", "}");
             foreach (string json in jsons)
             {
