@@ -22,35 +22,35 @@ namespace MusicDownloaderLite
         /// </summary>
         private class SearchArgs///搜索参数
         {
-            private string a;
+            private string word;
 
-            private int b;
+            private int page;
 
-            private bool d;
+            private bool cls;
 
             public string Word
             {
-                get => a;
-                set => a = value;
+                get => word;
+                set => word = value;
             }
 
             public int Page
             {
-                get => b;
-                set => b = value;
+                get => page;
+                set => page = value;
             }
 
             public bool Cls
             {
-                get => d;
-                set => d = value;
+                get => cls;
+                set => cls = value;
             }
 
-            public SearchArgs(string wors, int page, bool c)///构造函数
+            public SearchArgs(string word, int page, bool cls)///构造函数
             {
-                Word = wors;
+                Word = word;
                 Page = page;
-                Cls = c;
+                Cls = cls;
             }
         }
 
