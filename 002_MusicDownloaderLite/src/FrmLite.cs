@@ -73,7 +73,7 @@ namespace MusicDownloaderLite
         private Thread down;///下载线程
 
         /// <summary>
-        /// Set only by the context-menu download before its thread starts. Downlosd reads it to
+        /// Set only by the context-menu download before its thread starts. DownloadSong reads it to
         /// choose download over playback.
         /// </summary>
         private bool isDown;
@@ -218,7 +218,7 @@ namespace MusicDownloaderLite
                 }
             }
 
-            down = new Thread(Downlosd);
+            down = new Thread(DownloadSong);
             down.IsBackground = true;
         }
 
@@ -391,7 +391,7 @@ namespace MusicDownloaderLite
             return value;
         }
 
-        private void Downlosd(object sender)///下载歌曲
+        private void DownloadSong(object sender)///下载歌曲
         {
             Loading = true;
             try
@@ -975,7 +975,7 @@ namespace MusicDownloaderLite
                         }
                     }
 
-                    // Must be set before the thread starts so Downlosd downloads instead of playing, and
+                    // Must be set before the thread starts so DownloadSong downloads instead of playing, and
                     // after PrepareDown, whose aborted thread clears it on its way out.
                     isDown = true;
                     // Tab 0 holds the search results; on any other tab the playlist list is used.
