@@ -358,7 +358,7 @@ namespace MusicDownloaderLite
                     lstSong.Items[4].SubItems.Add(new Xiami(json));
                 }
 
-                status.Text = status.Text = "搜索完毕";
+                status.Text = "搜索完毕";
             }
             catch (Exception e)
             {
@@ -776,7 +776,6 @@ namespace MusicDownloaderLite
                 }
             }
 
-            ss.Clear();
             ss.Clear();
             status.Text = "正在查询酷狗音乐";
             html =
