@@ -296,10 +296,10 @@ namespace MusicDownloaderLite
                 // numbers too long for a long are searched as keywords.
                 if (word.Length > 4 && long.TryParse(word, out num))///如果输入纯数字
                 {
-                    SongList clcs = SongList.FromNetease(word);///获取歌单
-                    foreach (Song song in clcs.SubItems)///输出
+                    SongList songList = SongList.FromNetease(word);///获取歌单
+                    foreach (Song song in songList.SubItems)///输出
                         lstSong.Items[0].SubItems.Add(song);
-                    status.Text = String.Format("歌单解析完毕,共有{0}首歌", clcs.SubItems.Count);
+                    status.Text = String.Format("歌单解析完毕,共有{0}首歌", songList.SubItems.Count);
                     return;
                 }
 
@@ -475,7 +475,7 @@ namespace MusicDownloaderLite
                     if (chkStand.Checked)///如果使用独立下载器下载
                     {
                         status.Text = $"已启动独立下载器下载下载:{artist} - {name}.{format}";
-                        string ex = "Download.exe";
+                        string exe = "Download.exe";
                         string args = "\"{0}\" \"{1}\" \"{2} - {3}.{4}\"";
                         // Each part is passed through FileNamePart. With artist "A/B", name "Song"
                         // and format "mp3", this gives "<folder>\A_B - Song.mp3".
@@ -484,7 +484,7 @@ namespace MusicDownloaderLite
                         // quotes, so quotes inside them are removed to keep three arguments. The
                         // downloader runs as a separate process, so no completion notice is shown
                         // for it.
-                        Process.Start(ex,  string.Format(args, NoQuote(dlp), NoQuote(url), NoQuote(FileNamePart(artist)), NoQuote(FileNamePart(name)), NoQuote(FileNamePart(format))));///启动下载器
+                        Process.Start(exe,  string.Format(args, NoQuote(dlp), NoQuote(url), NoQuote(FileNamePart(artist)), NoQuote(FileNamePart(name)), NoQuote(FileNamePart(format))));///启动下载器
                     }
                     else
                     {
@@ -633,10 +633,10 @@ namespace MusicDownloaderLite
                 if (chkStand.Checked)
                 {
                     status.Text = $"已启动独立下载器下载下载:{artist} - {name}.{format}";
-                    string ex = "Download.exe";
+                    string exe = "Download.exe";
                     string args = "\"{0}\" \"{1}\" \"{2} - {3}.{4}\"";
                     string dlp = $@"{txtPath.Text}\{FileNamePart(artist)} - {FileNamePart(name)}.{FileNamePart(format)}";
-                    Process.Start(ex,  string.Format(args, NoQuote(dlp), NoQuote(url), NoQuote(FileNamePart(artist)), NoQuote(FileNamePart(name)), NoQuote(FileNamePart(format))));
+                    Process.Start(exe,  string.Format(args, NoQuote(dlp), NoQuote(url), NoQuote(FileNamePart(artist)), NoQuote(FileNamePart(name)), NoQuote(FileNamePart(format))));
                 }
                 else
                 {
@@ -911,9 +911,9 @@ namespace MusicDownloaderLite
             }
             else
             {
-                foreach (ToolBox.LrcWord ts in lrc.Words)
+                foreach (ToolBox.LrcWord word in lrc.Words)
                 {
-                    lrcView.Items.Add(ts);
+                    lrcView.Items.Add(word);
                 }
             }
         }
@@ -939,7 +939,7 @@ namespace MusicDownloaderLite
                 string str = ToolBox.Tools.GetMiddleText(html, "summaryDataIn", "summaryDataOut");
                 // A failure here writes its message to lblNCP, replacing that label's text.
                 int confirm = ToolBox.Tools.TriParse(ToolBox.Tools.GetMiddleText(str, "curConfirm\":\"", "\",\"curConfirmRelative"), -1);
-                int cured = ToolBox.Tools.TriParse(ToolBox.Tools.GetMiddleText(str, "confirmed\":\"", "\",\"died"), -1);
+                int confirmed = ToolBox.Tools.TriParse(ToolBox.Tools.GetMiddleText(str, "confirmed\":\"", "\",\"died"), -1);
                 int confirmNew = ToolBox.Tools.TriParse(ToolBox.Tools.GetMiddleText(str, "curConfirmRelative\":\"", "\",\"icuDisable"), -1);
                 string date = ToolBox.Tools.GetMiddleText(html, "foreignLastUpdatedTime\":\"", "\",\"trendChartSrc");
                 status.Text = $"截止{date},全国现有确诊病例{confirm},昨日{confirmNew}";
