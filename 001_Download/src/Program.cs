@@ -8,7 +8,7 @@ namespace Download
     /// </summary>
     class Program
     {
-        static void Main(params string[] args)
+        static void Main(string[] args)
         {
             try
             {
